@@ -1,0 +1,13 @@
+namespace VIDEOCAPXLib
+{
+    using System.Diagnostics.CodeAnalysis;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+
+    /// <summary>
+    /// Hidden from COM; handler type for the CaptureEnd event, which takes no arguments.
+    /// </summary>
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public delegate void _DVideoCapXEvents_CaptureEndEventHandler();
+}

@@ -1,0 +1,14 @@
+namespace VIDEOCAPXLib
+{
+    using System.Diagnostics.CodeAnalysis;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+
+    /// <summary>
+    /// Must match ConnectionRequest exactly, including the ref Cancel, so the reply reaches the
+    /// control.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    public delegate void _DVideoCapXEvents_ConnectionRequestEventHandler([MarshalAs(UnmanagedType.BStr)] string FromAddress, ref int Cancel);
+}

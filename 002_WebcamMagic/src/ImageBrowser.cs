@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Drawing;
+using System.Windows.Forms;
+using WebcamMagic;
+
+namespace WebcamMagic
+{
+public class ImageBrowser
+{
+private DirectoryInfo _rootdir;
+private FileInfo[] _collectionFiles;
+private int _fileIndex;
+private int _fileCount;
+private string _pattern;
+private PictureBox _pictureBox;
+private ImageHandlers ImageHandler = new ImageHandlers();
+
+public ImageBrowser()
+{
+}
+
+public ImageBrowser(Cameras iim, PictureBox pictureBox)
+{
+_pictureBox = pictureBox;
+
+	int i = iim.LocalPath.LastIndexOf('\\');
+	string p = iim.LocalPath.Substring(i+1);
+	if (i != -1)
+		_rootdir = new DirectoryInfo(iim.LocalPath.Substring(0, i));
+	else
+		_rootdir = new DirectoryInfo(".");
+
+	_pattern = p.Substring(0, p.LastIndexOf('.')) + "_*" + p.Substring(p.LastIndexOf('.'));
+	_collectionFiles = _rootdir.GetFiles(_pattern);
+	_fileIndex = 0;
+	_fileCount = _collectionFiles.Length;
+	if (_fileCount > 0)
+		ShowCollectionImage();
+	else
+		MessageBox.Show("No files for this collection were found!", "Missing collection files", MessageBoxButtons.OK, MessageBoxIcon.Error);
+}
+
+public void ShowCollectionImage()
+{
+	string imagepath = _rootdir.FullName + "\\" + _collectionFiles[_fileIndex].Name;
+
+	_pictureBox.Image = ImageHandler.ScaleImage(new Bitmap(imagepath), _pictureBox.Width, _pictureBox.Height, globals.PictureStretched);
+	globals.pictureLabel.Text = _collectionFiles[_fileIndex].Name;
+}
+
+public bool nextImage(bool forward)
+{
+if(forward)
+	return nextImage();
+else
+	return prevImage();
+}
+
+public bool nextImage()
+{
+bool retval = true;
+	if (_fileIndex < _fileCount - 1)
+		_fileIndex ++;
+	else
+		{
+		if(globals.Playing == false)
+			support.PlaySoundEvent("default");
+
+		retval = false;
+		}
+	ShowCollectionImage();
+	return retval;
+}
+
+public bool prevImage()
+{
+bool retval = true;
+
+	if (_fileIndex > 0)
+		_fileIndex --;
+	else
+		{
+		if(globals.Playing == false)
+			support.PlaySoundEvent("default");
+
+		retval = false;
+		}
+
+	ShowCollectionImage();
+	return retval;
+}
+
+public void firstImage()
+{
+	_fileIndex = 0;
+	ShowCollectionImage();
+}
+
+public void lastImage()
+{
+	_fileIndex = _fileCount - 1;
+	ShowCollectionImage();
+}
+}
+}
