@@ -8,6 +8,6 @@ namespace VIDEOCAPXLib
     /// <summary>
     /// Hidden from COM; handler type for the CaptureEnd event, which takes no arguments.
     /// </summary>
-    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_CaptureEndEventHandler();
 }

@@ -8,6 +8,6 @@ namespace VIDEOCAPXLib
     /// <summary>
     /// Hidden from COM; handler type for the CaptureStart event, which takes no arguments.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_CaptureStartEventHandler();
 }

@@ -8,6 +8,6 @@ namespace VIDEOCAPXLib
     /// <summary>
     /// Hidden from COM; handler type for the stock Click event.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_ClickEventHandler();
 }

@@ -8,6 +8,6 @@ namespace VIDEOCAPXLib
     /// <summary>
     /// The address arrives as a BSTR marshalled to a managed string and is only read.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_ConnectionClosedEventHandler([MarshalAs(UnmanagedType.BStr)] string FromAddress);
 }

@@ -9,6 +9,6 @@ namespace VIDEOCAPXLib
     /// Must match ConnectionRequest exactly, including the ref Cancel, so the reply reaches the
     /// control.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_ConnectionRequestEventHandler([MarshalAs(UnmanagedType.BStr)] string FromAddress, ref int Cancel);
 }

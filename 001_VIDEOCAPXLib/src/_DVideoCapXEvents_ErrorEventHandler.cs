@@ -10,6 +10,6 @@ namespace VIDEOCAPXLib
     /// Signature mirrors the Error event; the two ref parameters carry the handler's changes back
     /// to the control.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_ErrorEventHandler(short Number, [MarshalAs(UnmanagedType.BStr)] ref string Description, int Scode, [MarshalAs(UnmanagedType.BStr)] string Source, [MarshalAs(UnmanagedType.BStr)] string HelpFile, int HelpContext, ref int CancelDisplay);
 }

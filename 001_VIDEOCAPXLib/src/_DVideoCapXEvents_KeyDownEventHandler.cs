@@ -8,6 +8,6 @@ namespace VIDEOCAPXLib
     /// <summary>
     /// The ref KeyCode lets the handler's change reach the control; Shift is read only.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_KeyDownEventHandler(ref short KeyCode, short Shift);
 }

@@ -8,6 +8,6 @@ namespace VIDEOCAPXLib
     /// <summary>
     /// KeyAscii is by reference so the handler can replace the character.
     /// </summary>
-    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_KeyPressEventHandler(ref short KeyAscii);
 }

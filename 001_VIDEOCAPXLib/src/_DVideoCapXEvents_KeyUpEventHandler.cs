@@ -8,6 +8,6 @@ namespace VIDEOCAPXLib
     /// <summary>
     /// The ref KeyCode lets the handler's change reach the control; Shift is read only.
     /// </summary>
-    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_KeyUpEventHandler(ref short KeyCode, short Shift);
 }

@@ -8,6 +8,6 @@ namespace VIDEOCAPXLib
     /// <summary>
     /// Parameter types and aliases must match MouseMove on the event interface for binding.
     /// </summary>
-    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_MouseMoveEventHandler(short Button, short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS")] int X, [ComAliasName("stdole.OLE_YPOS_PIXELS")] int Y);
 }

@@ -8,6 +8,6 @@ namespace VIDEOCAPXLib
     /// <summary>
     /// Parameter types and aliases must match MouseUp on the event interface for binding.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_MouseUpEventHandler(short Button, short Shift, [ComAliasName("stdole.OLE_XPOS_PIXELS")] int X, [ComAliasName("stdole.OLE_YPOS_PIXELS")] int Y);
 }

@@ -8,6 +8,6 @@ namespace VIDEOCAPXLib
     /// <summary>
     /// NewState is a plain int state code passed straight through from the control.
     /// </summary>
-    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_PlayerChangeStateEventHandler(int NewState);
 }

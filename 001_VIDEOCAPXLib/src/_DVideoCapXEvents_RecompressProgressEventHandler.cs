@@ -8,6 +8,6 @@ namespace VIDEOCAPXLib
     /// <summary>
     /// Must keep the ref Cancel so the handler can stop recompression.
     /// </summary>
-    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
     public delegate void _DVideoCapXEvents_RecompressProgressEventHandler(int nPercent, ref int Cancel);
 }
