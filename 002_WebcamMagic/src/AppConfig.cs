@@ -6,9 +6,41 @@ using System;
 using Microsoft.Win32.SafeHandles;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
+using System.Configuration;
 
 namespace WebcamMagic
 {
+/// <summary>
+/// The program's settings: the appSettings of its own .exe.config (ConfigFileType.AppConfig, the
+/// only kind the program uses).
+/// </summary>
+public class AppConfig
+{
+public int ConfigType = (int)ConfigFileType.AppConfig;
+
+private Configuration Open()
+{
+	return ConfigurationManager.OpenExeConfiguration(Assembly.GetExecutingAssembly().Location);
+}
+
+public void SetValue(string key, string value)
+{
+	Configuration config = Open();
+	config.AppSettings.Settings.Remove(key);
+	config.AppSettings.Settings.Add(key, value);
+	config.Save(ConfigurationSaveMode.Modified);
+}
+
+// Throws for a key that isn't there, so the caller keeps its defaults.
+public object GetValue(string key, Type type)
+{
+	KeyValueConfigurationElement setting = Open().AppSettings.Settings[key];
+	if (setting == null)
+		throw new ArgumentException("No setting " + key, "key");
+	return Convert.ChangeType(setting.Value, type);
+}
+}
+
 public class UpdateChecker
 {
 [DllImport("netsupport.dll", EntryPoint = "_expireCurrentKey")]

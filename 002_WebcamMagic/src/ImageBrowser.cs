@@ -24,7 +24,7 @@ public ImageBrowser(Cameras iim, PictureBox pictureBox)
 {
 _pictureBox = pictureBox;
 
-	int i = iim.LocalPath.LastIndexOf('\\');
+	int i = iim.LocalPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 	string p = iim.LocalPath.Substring(i+1);
 	if (i != -1)
 		_rootdir = new DirectoryInfo(iim.LocalPath.Substring(0, i));
@@ -43,7 +43,7 @@ _pictureBox = pictureBox;
 
 public void ShowCollectionImage()
 {
-	string imagepath = _rootdir.FullName + "\\" + _collectionFiles[_fileIndex].Name;
+	string imagepath = _rootdir.FullName + System.IO.Path.DirectorySeparatorChar + _collectionFiles[_fileIndex].Name;
 
 	_pictureBox.Image = ImageHandler.ScaleImage(new Bitmap(imagepath), _pictureBox.Width, _pictureBox.Height, globals.PictureStretched);
 	globals.pictureLabel.Text = _collectionFiles[_fileIndex].Name;

@@ -62,6 +62,7 @@ static public string Message = "";			// message to display
 
 
 static public string ArmStatus;
+static public bool CheckFailed;
 static public bool networkConnected;
 static public string statusNetwork1;
 static public string statusNetwork2;

@@ -805,15 +805,15 @@ namespace WebcamMagic
 				im.CameraType = 1;
 				im.CameraName = comboBox_cameras.SelectedItem.ToString();
 			}
-			// Text without a backslash is taken as a bare file name and placed in
+			// Text without a directory separator is taken as a bare file name and placed in
 			// DefaultImageFolder.
-			if (textBox_local.Text.IndexOf('\\') != -1)
+			if (textBox_local.Text.IndexOf(System.IO.Path.DirectorySeparatorChar) != -1)
 			{
 				im.LocalPath = textBox_local.Text;
 			}
 			else
 			{
-				im.LocalPath = globals.DefaultImageFolder + '\\' + textBox_local.Text;
+				im.LocalPath = globals.DefaultImageFolder + System.IO.Path.DirectorySeparatorChar + textBox_local.Text;
 			}
 
 			im.active = checkBox_Active.Checked;
@@ -919,10 +919,10 @@ namespace WebcamMagic
 			// This runs after LocalPath is set, so this camera uses the old default. The folder of
 			// the chosen file becomes the default for later cameras: "C:\cams\a.jpg" gives
 			// "C:\cams".
-			if (textBox_local.Text.LastIndexOf('\\') != - 1)
+			if (textBox_local.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar) != - 1)
 			{
 				globals.DefaultImageFolder= 
-					textBox_local.Text.Substring(0, textBox_local.Text.LastIndexOf('\\')); 
+					textBox_local.Text.Substring(0, textBox_local.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar)); 
 			}
 
 			globals.DefaultSerialTimeFormat = im.SerialTimeFormat;
@@ -1010,7 +1010,7 @@ namespace WebcamMagic
 
 			if (textBox_local.Text.Trim() == "" && file != "")
 			{
-				textBox_local.Text = globals.DefaultImageFolder + '\\' + file;
+				textBox_local.Text = globals.DefaultImageFolder + System.IO.Path.DirectorySeparatorChar + file;
 			}
 		}
 
@@ -1129,7 +1129,7 @@ namespace WebcamMagic
 			if (textBox_local.Text.Trim() == "" && file != "")
 			{
 				textBox_local.Text = globals.DefaultImageFolder + 
-									 '\\' + 
+									 System.IO.Path.DirectorySeparatorChar + 
 									 file + 
 									 ".jpg";
 			}

@@ -73,7 +73,7 @@ namespace WebcamMagic
         {
             // Elapsed ticks since LastCH are cast to ulong, so if LastCH is later than now the
             // negative difference wraps to a huge value and the check reports due.
-            if ((ulong)(DateTime.Now.Ticks - (long)globals.CheckState.LastCH) >= globals.CheckState.CheckTime)
+            if ((ulong)(DateTime.Now.Ticks - (long)globals.UpdateState.LastCH) >= globals.UpdateState.CheckTime)
             {
                 return true;
 

@@ -1,0 +1,302 @@
+using System;
+using System.IO;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace WebcamMagic
+{
+	/// <summary>
+	/// The main window: the camera list, the picture of the chosen camera and its label.
+	/// </summary>
+	public class MainForm : System.Windows.Forms.Form
+	{
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.MainMenu mainMenu;
+		private System.Windows.Forms.MenuItem menuItem_file;
+		private System.Windows.Forms.MenuItem menuItem_newCamera;
+		private System.Windows.Forms.MenuItem menuItem_editCamera;
+		private System.Windows.Forms.MenuItem menuItem_help;
+		private System.Windows.Forms.MenuItem menuItem_networkStatus;
+		private System.Windows.Forms.MenuItem menuItem_register;
+		private System.Windows.Forms.MenuItem menuItem_about;
+		private System.Windows.Forms.ListBox listBox_cameras;
+		private System.Windows.Forms.Splitter splitter;
+		private System.Windows.Forms.PictureBox pictureBox;
+		private System.Windows.Forms.Label label_picture;
+
+		private ImageHandlers ImageHandler = new ImageHandlers();
+
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new MainForm());
+		}
+
+		public MainForm()
+		{
+			InitializeComponent();
+			globals.pictureLabel = label_picture;
+			globals.StartupPath = Application.StartupPath;
+			globals.loadAppConfig();
+			pictureBox.BackColor = globals.PictureBackgroundColor;
+			LoadCameras();
+		}
+
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing && components != null )
+			{
+				components.Dispose();
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
+			this.menuItem_file = new System.Windows.Forms.MenuItem();
+			this.menuItem_newCamera = new System.Windows.Forms.MenuItem();
+			this.menuItem_editCamera = new System.Windows.Forms.MenuItem();
+			this.menuItem_help = new System.Windows.Forms.MenuItem();
+			this.menuItem_networkStatus = new System.Windows.Forms.MenuItem();
+			this.menuItem_register = new System.Windows.Forms.MenuItem();
+			this.menuItem_about = new System.Windows.Forms.MenuItem();
+			this.listBox_cameras = new System.Windows.Forms.ListBox();
+			this.splitter = new System.Windows.Forms.Splitter();
+			this.pictureBox = new System.Windows.Forms.PictureBox();
+			this.label_picture = new System.Windows.Forms.Label();
+			this.SuspendLayout();
+			// 
+			// mainMenu
+			// 
+			this.mainMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																					 this.menuItem_file,
+																					 this.menuItem_help});
+			// 
+			// menuItem_file
+			// 
+			this.menuItem_file.Index = 0;
+			this.menuItem_file.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																						  this.menuItem_newCamera,
+																						  this.menuItem_editCamera});
+			this.menuItem_file.Text = "&File";
+			// 
+			// menuItem_newCamera
+			// 
+			this.menuItem_newCamera.Index = 0;
+			this.menuItem_newCamera.Text = "&New camera...";
+			this.menuItem_newCamera.Click += new System.EventHandler(this.menuItem_newCamera_Click);
+			// 
+			// menuItem_editCamera
+			// 
+			this.menuItem_editCamera.Index = 1;
+			this.menuItem_editCamera.Text = "&Edit camera...";
+			this.menuItem_editCamera.Click += new System.EventHandler(this.menuItem_editCamera_Click);
+			// 
+			// menuItem_help
+			// 
+			this.menuItem_help.Index = 1;
+			this.menuItem_help.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																						  this.menuItem_networkStatus,
+																						  this.menuItem_register,
+																						  this.menuItem_about});
+			this.menuItem_help.Text = "&Help";
+			// 
+			// menuItem_networkStatus
+			// 
+			this.menuItem_networkStatus.Index = 0;
+			this.menuItem_networkStatus.Text = "Network &status...";
+			this.menuItem_networkStatus.Click += new System.EventHandler(this.menuItem_networkStatus_Click);
+			// 
+			// menuItem_register
+			// 
+			this.menuItem_register.Index = 1;
+			this.menuItem_register.Text = "&Register...";
+			this.menuItem_register.Click += new System.EventHandler(this.menuItem_register_Click);
+			// 
+			// menuItem_about
+			// 
+			this.menuItem_about.Index = 2;
+			this.menuItem_about.Text = "&About...";
+			this.menuItem_about.Click += new System.EventHandler(this.menuItem_about_Click);
+			// 
+			// listBox_cameras
+			// 
+			this.listBox_cameras.Dock = System.Windows.Forms.DockStyle.Left;
+			this.listBox_cameras.IntegralHeight = false;
+			this.listBox_cameras.Location = new System.Drawing.Point(0, 0);
+			this.listBox_cameras.Name = "listBox_cameras";
+			this.listBox_cameras.Size = new System.Drawing.Size(240, 426);
+			this.listBox_cameras.TabIndex = 0;
+			this.listBox_cameras.SelectedIndexChanged += new System.EventHandler(this.listBox_cameras_SelectedIndexChanged);
+			this.listBox_cameras.DoubleClick += new System.EventHandler(this.menuItem_editCamera_Click);
+			// 
+			// splitter
+			// 
+			this.splitter.Location = new System.Drawing.Point(240, 0);
+			this.splitter.Name = "splitter";
+			this.splitter.Size = new System.Drawing.Size(3, 426);
+			this.splitter.TabIndex = 1;
+			this.splitter.TabStop = false;
+			// 
+			// pictureBox
+			// 
+			this.pictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.pictureBox.Location = new System.Drawing.Point(243, 0);
+			this.pictureBox.Name = "pictureBox";
+			this.pictureBox.Size = new System.Drawing.Size(389, 403);
+			this.pictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+			this.pictureBox.TabIndex = 2;
+			this.pictureBox.TabStop = false;
+			// 
+			// label_picture
+			// 
+			this.label_picture.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.label_picture.Location = new System.Drawing.Point(243, 403);
+			this.label_picture.Name = "label_picture";
+			this.label_picture.Size = new System.Drawing.Size(389, 23);
+			this.label_picture.TabIndex = 3;
+			this.label_picture.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			// 
+			// MainForm
+			// 
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
+			this.ClientSize = new System.Drawing.Size(632, 426);
+			this.Controls.Add(this.pictureBox);
+			this.Controls.Add(this.label_picture);
+			this.Controls.Add(this.splitter);
+			this.Controls.Add(this.listBox_cameras);
+			this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Menu = this.mainMenu;
+			this.Name = "MainForm";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
+			this.Text = "WebcamMagic";
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.MainForm_Closing);
+			this.Load += new System.EventHandler(this.MainForm_Load);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+		private string CameraListFile
+		{
+			get { return Path.Combine(globals.DefaultDataFolder, "cameras.dat"); }
+		}
+
+		private void LoadCameras()
+		{
+			if (File.Exists(CameraListFile))
+			{
+				using (FileStream stream = new FileStream(CameraListFile, FileMode.Open, FileAccess.Read))
+				{
+					CList.CameraList = ((S_CList)new BinaryFormatter().Deserialize(stream)).CameraList;
+				}
+			}
+			CamerasChanged();
+		}
+
+		private void SaveCameras()
+		{
+			using (FileStream stream = new FileStream(CameraListFile, FileMode.Create, FileAccess.Write))
+			{
+				new BinaryFormatter().Serialize(stream, new S_CList());
+			}
+		}
+
+		// Gives each local camera its capture device, and lists the cameras anew.
+		private void CamerasChanged()
+		{
+			listBox_cameras.Items.Clear();
+			foreach (Cameras camera in CList.CameraList)
+			{
+				if (camera.CameraType == 1 && camera.CaptureDevice == null)
+					camera.CaptureDevice = new dxcapture();
+				listBox_cameras.Items.Add(CameraText(camera));
+			}
+		}
+
+		private static string CameraText(Cameras camera)
+		{
+			return string.Format("{0}  [{1}]", camera.CameraType == 1 ? camera.CameraName : camera.URL, camera.Status);
+		}
+
+		private Cameras SelectedCamera
+		{
+			get { return listBox_cameras.SelectedIndex == -1 ? null : (Cameras)CList.CameraList[listBox_cameras.SelectedIndex]; }
+		}
+
+		private void ShowCamera(Cameras camera)
+		{
+			pictureBox.Image = ImageHandler.ScaleImage(camera.LastImage, pictureBox.Width, pictureBox.Height);
+			label_picture.Text = camera.LastFilename;
+		}
+
+		private void listBox_cameras_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if (SelectedCamera != null)
+				ShowCamera(SelectedCamera);
+		}
+
+		private void menuItem_newCamera_Click(object sender, System.EventArgs e)
+		{
+			new newitem().ShowDialog(this);
+			CamerasChanged();
+		}
+
+		private void menuItem_editCamera_Click(object sender, System.EventArgs e)
+		{
+			Cameras camera = SelectedCamera;
+			if (camera == null)
+				return;
+			new newitem(camera).ShowDialog(this);
+			int selected = listBox_cameras.SelectedIndex;
+			CamerasChanged();
+			listBox_cameras.SelectedIndex = selected;
+		}
+
+		private void menuItem_networkStatus_Click(object sender, System.EventArgs e)
+		{
+			support.CheckNetworkStatus();
+			new NetworkStatus().ShowDialog(this);
+		}
+
+		private void menuItem_register_Click(object sender, System.EventArgs e)
+		{
+			new About(true, "Register WebcamMagic").ShowDialog(this);
+		}
+
+		private void menuItem_about_Click(object sender, System.EventArgs e)
+		{
+			new About("About WebcamMagic").ShowDialog(this);
+		}
+
+		// The saved place is set after the form has scaled itself to its font.
+		private void MainForm_Load(object sender, System.EventArgs e)
+		{
+			if (globals.MainFormSize_Width > 0 && globals.MainFormSize_Height > 0)
+			{
+				Location = new Point(globals.MainFormLocation_X, globals.MainFormLocation_Y);
+				Size = new Size(globals.MainFormSize_Width, globals.MainFormSize_Height);
+			}
+			if (globals.SplitterLocation > 0)
+				listBox_cameras.Width = globals.SplitterLocation;
+		}
+
+		private void MainForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			SaveCameras();
+			if (WindowState == FormWindowState.Normal)
+			{
+				globals.MainFormLocation_X = Location.X;
+				globals.MainFormLocation_Y = Location.Y;
+				globals.MainFormSize_Width = Size.Width;
+				globals.MainFormSize_Height = Size.Height;
+			}
+			globals.SplitterLocation = listBox_cameras.Width;
+			globals.saveAppConfig();
+		}
+	}
+}
