@@ -81,8 +81,7 @@ namespace WebcamMagic
 		}
 
 		/// <summary>
-		/// Setting false on a local camera (type 1) disconnects its capture device; CaptureDevice
-		/// must then be non-null, or this throws.
+		/// Setting false on a local camera (type 1) disconnects its capture device, when it has one.
 		/// </summary>
 		public bool active
 		{
@@ -92,7 +91,7 @@ namespace WebcamMagic
 				{
 					if(this.CameraType == 1)//local cam
 					{
-						if(CaptureDevice.axVideoCapX.Connected)
+						if(CaptureDevice != null && CaptureDevice.axVideoCapX.Connected)
 						{
 							CaptureDevice.axVideoCapX.Connected = false;
 						}

@@ -39,6 +39,7 @@ public class ImageHandlers
 			// Get the stream from the returned web response and create a new image
 			Stream mystream = retr.GetResponseStream();
 			retval = Image.FromStream(mystream);
+			retr.Close();
 			}
 		catch (WebException we)
 			{
@@ -146,6 +147,7 @@ public class ImageHandlers
 			Stream mystream = retr.GetResponseStream();
 			retval = Image.FromStream(mystream);
 			retval.Save(localpath);
+			retr.Close();
 			}
 		catch (WebException we)
 			{

@@ -24,8 +24,10 @@ namespace WebcamMagic
 		private System.Windows.Forms.Splitter splitter;
 		private System.Windows.Forms.PictureBox pictureBox;
 		private System.Windows.Forms.Label label_picture;
+		private System.Windows.Forms.Timer timer_schedule;
 
 		private ImageHandlers ImageHandler = new ImageHandlers();
+		private DateTime _lastMinute = DateTime.MinValue;
 
 		[STAThread]
 		static void Main()
@@ -68,6 +70,7 @@ namespace WebcamMagic
 			this.splitter = new System.Windows.Forms.Splitter();
 			this.pictureBox = new System.Windows.Forms.PictureBox();
 			this.label_picture = new System.Windows.Forms.Label();
+			this.timer_schedule = new System.Windows.Forms.Timer(this.components);
 			this.SuspendLayout();
 			// 
 			// mainMenu
@@ -161,8 +164,14 @@ namespace WebcamMagic
 			this.label_picture.TabIndex = 3;
 			this.label_picture.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
+			// timer_schedule
+			// 
+			this.timer_schedule.Interval = 1000;
+			this.timer_schedule.Tick += new System.EventHandler(this.timer_schedule_Tick);
+			// 
 			// MainForm
 			// 
+			this.AllowDrop = true;
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
 			this.ClientSize = new System.Drawing.Size(632, 426);
 			this.Controls.Add(this.pictureBox);
@@ -176,6 +185,8 @@ namespace WebcamMagic
 			this.Text = "WebcamMagic";
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.MainForm_Closing);
 			this.Load += new System.EventHandler(this.MainForm_Load);
+			this.DragEnter += new System.Windows.Forms.DragEventHandler(this.MainForm_DragEnter);
+			this.DragDrop += new System.Windows.Forms.DragEventHandler(this.MainForm_DragDrop);
 			this.ResumeLayout(false);
 
 		}
@@ -283,6 +294,131 @@ namespace WebcamMagic
 			}
 			if (globals.SplitterLocation > 0)
 				listBox_cameras.Width = globals.SplitterLocation;
+			timer_schedule.Enabled = true;
+		}
+
+		private void timer_schedule_Tick(object sender, System.EventArgs e)
+		{
+			CaptureDueCameras(DateTime.Now);
+		}
+
+		// One tick of the schedule: every active camera that is due gets its next picture.
+		private void CaptureDueCameras(DateTime now)
+		{
+			DateTime minute = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
+			bool newMinute = minute != _lastMinute;
+			_lastMinute = minute;
+			for (int i = 0; i < CList.CameraList.Count; i++)
+			{
+				Cameras camera = (Cameras)CList.CameraList[i];
+				if (!camera.active || !IsDue(camera, now, newMinute))
+					continue;
+				CaptureImage(camera);
+				if (i < listBox_cameras.Items.Count)
+					listBox_cameras.Items[i] = CameraText(camera);
+				if (i == listBox_cameras.SelectedIndex)
+					ShowCamera(camera);
+			}
+		}
+
+		// A simple schedule counts TimeLeft down in seconds; an advanced one is due on the first
+		// tick of its minute.
+		private bool IsDue(Cameras camera, DateTime now, bool newMinute)
+		{
+			switch (camera.ScheduleType)
+			{
+				case "simple":
+					camera.TimeLeft--;
+					if (camera.TimeLeft > 0)
+						return false;
+					camera.TimeLeft = camera.ScheduleMinuteFrequency;
+					return true;
+				case "advanced":
+					return newMinute
+						&& (camera.Schedule_EveryMonth || camera.Schedule_Month == now.Month)
+						&& (camera.Schedule_EveryDay
+							|| (camera.Schedule_Day == -1 && camera.Schedule_DayOfWeek % 7 == (int)now.DayOfWeek)
+							|| camera.Schedule_Day == now.Day)
+						&& (camera.Schedule_EveryHour || camera.Schedule_Hour == now.Hour)
+						&& camera.Schedule_Minute == now.Minute;
+			}
+			return false;
+		}
+
+		// Downloads or captures the camera's next picture into its next file name.
+		private void CaptureImage(Cameras camera)
+		{
+			string file = ImageHandler.LocalFilename(camera.LocalPath, camera.SerialType, camera.SerialTimeFormat, camera.LastFilenameSerial + 1);
+			string result = "";
+			Image image = null;
+			if (camera.CameraType == 0)
+			{
+				image = ImageHandler.GetImage(camera.URL, file, ref result);
+			}
+			else
+			{
+				AxVIDEOCAPXLib.AxVideoCapX device = camera.CaptureDevice.axVideoCapX;
+				int index = -1;
+				for (int i = 0; i < device.GetVideoDeviceCount(); i++)
+				{
+					if (device.GetVideoDeviceName(i) == camera.CameraName)
+						index = i;
+				}
+				device.VideoDeviceIndex = index;
+				device.Connected = true;
+				if (device.SaveFrameJPG(file, 75))
+				{
+					using (Image saved = Image.FromFile(file))
+						image = new Bitmap(saved);
+				}
+				else
+					result = "Capture failed";
+			}
+			if (image == null)
+			{
+				camera.Status = result;
+				return;
+			}
+			if (globals.FilterBugs && image.Width <= globals.MaxBugWidth && image.Height <= globals.MaxBugHeight)
+			{
+				File.Delete(file);
+				camera.Status = "Picture too small, not kept";
+				return;
+			}
+			if (globals.IgnoreDuplicateImages && file != camera.LastFilename && ImageHandler.SameImage(file, camera.LastFilename))
+			{
+				File.Delete(file);
+				camera.Status = "Picture has not changed, not kept";
+				return;
+			}
+			camera.LastFilenameSerial++;
+			camera.LastFilename = file;
+			camera.LastImage = image;
+			camera.LastUpdateTime = DateTime.Now;
+			camera.Status = "OK";
+		}
+
+		private void MainForm_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
+		{
+			if (e.Data.GetDataPresent(DataFormats.Text))
+				e.Effect = DragDropEffects.Copy;
+		}
+
+		// A dropped link selects the camera that has it, or opens a new camera with it.
+		private void MainForm_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
+		{
+			Cameras dropped = new Cameras();
+			dropped.URL = (string)e.Data.GetData(DataFormats.Text);
+			for (int i = 0; i < CList.CameraList.Count; i++)
+			{
+				if (((Cameras)CList.CameraList[i]).SameItem(dropped))
+				{
+					listBox_cameras.SelectedIndex = i;
+					return;
+				}
+			}
+			new newitem(dropped.URL).ShowDialog(this);
+			CamerasChanged();
 		}
 
 		private void MainForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)

@@ -863,20 +863,14 @@ namespace WebcamMagic
 					// Index 0 is "Every month" and 1 to 12 are January to December, so the index
 					// is the month number.
 					im.Schedule_Month = scheduler_months.SelectedIndex;
-					if (scheduler_months.SelectedIndex == 0)
-					{
-						im.Schedule_EveryMonth = true;
-					}
+					im.Schedule_EveryMonth = (scheduler_months.SelectedIndex == 0);
 				}
 				if (scheduler_days.SelectedIndex != -1)
 				{
 					im.ScheduleDay = scheduler_days.SelectedItem.ToString();
-					if (scheduler_days.SelectedIndex == 0)
-					{
-						im.Schedule_EveryDay = true;
-					}
+					im.Schedule_EveryDay = (scheduler_days.SelectedIndex == 0);
 
-					if (scheduler_days.SelectedIndex < 7)
+					if (scheduler_days.SelectedIndex < 8)
 					{
 						im.Schedule_Day = -1;
 						// The list index is stored as the weekday number: "Every Monday" at index
@@ -899,10 +893,7 @@ namespace WebcamMagic
 					// Index 0 is "Every", so it stores -1; "12 AM (Midnight)" stores 0, and "1 PM"
 					// at index 14 stores 13.
 					im.Schedule_Hour = scheduler_hours.SelectedIndex-1;
-					if (scheduler_hours.SelectedIndex == 0)
-					{
-						im.Schedule_EveryHour = true;
-					}
+					im.Schedule_EveryHour = (scheduler_hours.SelectedIndex == 0);
 				}
 				if (scheduler_minutes.SelectedIndex != -1)
 				{

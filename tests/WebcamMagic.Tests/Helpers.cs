@@ -1,6 +1,11 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using Xunit;
 
 // The program keeps its state in statics (globals, CList): one test at a time.
@@ -34,6 +39,61 @@ namespace WebcamMagic.Tests
 			string folder = Path.Combine(Path.GetTempPath(), "wcm-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			return folder;
+		}
+	}
+
+	// A small HTTP/1.0 server on 127.0.0.1, closing each connection after its answer: each
+	// request gets the answer of the given function, or 404 where it gives null.
+	sealed class TestServer : IDisposable
+	{
+		readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+		public readonly string Address;
+
+		public TestServer(Func<string, byte[]> answer)
+		{
+			_listener.Start();
+			Address = "http://127.0.0.1:" + ((IPEndPoint)_listener.LocalEndpoint).Port + "/";
+			new Thread(() =>
+			{
+				while (true)
+				{
+					TcpClient client;
+					try { client = _listener.AcceptTcpClient(); }
+					catch (Exception) { return; }
+					using (client)
+					using (NetworkStream stream = client.GetStream())
+					{
+						StreamReader reader = new StreamReader(stream);
+						string path = reader.ReadLine().Split(' ')[1];
+						while (reader.ReadLine() != "") { }
+						byte[] body = answer(path);
+						string head = body == null ? "HTTP/1.0 404 Not Found\r\n\r\n"
+							: "HTTP/1.0 200 OK\r\nContent-Type: image/jpeg\r\nContent-Length: " + body.Length + "\r\n\r\n";
+						byte[] headBytes = System.Text.Encoding.ASCII.GetBytes(head);
+						stream.Write(headBytes, 0, headBytes.Length);
+						if (body != null)
+							stream.Write(body, 0, body.Length);
+					}
+				}
+			}) { IsBackground = true }.Start();
+		}
+
+		public void Dispose()
+		{
+			_listener.Stop();
+		}
+
+		// A JPEG picture of one colour.
+		public static byte[] Picture(Color colour, int width = 64, int height = 48)
+		{
+			using (Bitmap bitmap = new Bitmap(width, height))
+			using (MemoryStream stream = new MemoryStream())
+			{
+				using (Graphics g = Graphics.FromImage(bitmap))
+					g.Clear(colour);
+				bitmap.Save(stream, ImageFormat.Jpeg);
+				return stream.ToArray();
+			}
 		}
 	}
 }
