@@ -33,6 +33,8 @@ _pictureBox = pictureBox;
 
 	_pattern = p.Substring(0, p.LastIndexOf('.')) + "_*" + p.Substring(p.LastIndexOf('.'));
 	_collectionFiles = _rootdir.GetFiles(_pattern);
+	// GetFiles gives no order on every platform: the collection goes by name.
+	Array.Sort(_collectionFiles, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 	_fileIndex = 0;
 	_fileCount = _collectionFiles.Length;
 	if (_fileCount > 0)
@@ -43,6 +45,8 @@ _pictureBox = pictureBox;
 
 public void ShowCollectionImage()
 {
+	if (_fileCount == 0)
+		return;
 	string imagepath = _rootdir.FullName + System.IO.Path.DirectorySeparatorChar + _collectionFiles[_fileIndex].Name;
 
 	_pictureBox.Image = ImageHandler.ScaleImage(new Bitmap(imagepath), _pictureBox.Width, _pictureBox.Height, globals.PictureStretched);

@@ -16,6 +16,13 @@ namespace WebcamMagic
 		private System.Windows.Forms.MenuItem menuItem_file;
 		private System.Windows.Forms.MenuItem menuItem_newCamera;
 		private System.Windows.Forms.MenuItem menuItem_editCamera;
+		private System.Windows.Forms.MenuItem menuItem_saveImageAs;
+		private System.Windows.Forms.MenuItem menuItem_view;
+		private System.Windows.Forms.MenuItem menuItem_firstImage;
+		private System.Windows.Forms.MenuItem menuItem_previousImage;
+		private System.Windows.Forms.MenuItem menuItem_nextImage;
+		private System.Windows.Forms.MenuItem menuItem_lastImage;
+		private System.Windows.Forms.MenuItem menuItem_play;
 		private System.Windows.Forms.MenuItem menuItem_help;
 		private System.Windows.Forms.MenuItem menuItem_networkStatus;
 		private System.Windows.Forms.MenuItem menuItem_register;
@@ -25,9 +32,12 @@ namespace WebcamMagic
 		private System.Windows.Forms.PictureBox pictureBox;
 		private System.Windows.Forms.Label label_picture;
 		private System.Windows.Forms.Timer timer_schedule;
+		private System.Windows.Forms.Timer timer_play;
+		private System.Windows.Forms.SaveFileDialog saveFileDialog_image;
 
 		private ImageHandlers ImageHandler = new ImageHandlers();
 		private DateTime _lastMinute = DateTime.MinValue;
+		private ImageBrowser _browser = null;
 
 		[STAThread]
 		static void Main()
@@ -62,6 +72,13 @@ namespace WebcamMagic
 			this.menuItem_file = new System.Windows.Forms.MenuItem();
 			this.menuItem_newCamera = new System.Windows.Forms.MenuItem();
 			this.menuItem_editCamera = new System.Windows.Forms.MenuItem();
+			this.menuItem_saveImageAs = new System.Windows.Forms.MenuItem();
+			this.menuItem_view = new System.Windows.Forms.MenuItem();
+			this.menuItem_firstImage = new System.Windows.Forms.MenuItem();
+			this.menuItem_previousImage = new System.Windows.Forms.MenuItem();
+			this.menuItem_nextImage = new System.Windows.Forms.MenuItem();
+			this.menuItem_lastImage = new System.Windows.Forms.MenuItem();
+			this.menuItem_play = new System.Windows.Forms.MenuItem();
 			this.menuItem_help = new System.Windows.Forms.MenuItem();
 			this.menuItem_networkStatus = new System.Windows.Forms.MenuItem();
 			this.menuItem_register = new System.Windows.Forms.MenuItem();
@@ -71,12 +88,15 @@ namespace WebcamMagic
 			this.pictureBox = new System.Windows.Forms.PictureBox();
 			this.label_picture = new System.Windows.Forms.Label();
 			this.timer_schedule = new System.Windows.Forms.Timer(this.components);
+			this.timer_play = new System.Windows.Forms.Timer(this.components);
+			this.saveFileDialog_image = new System.Windows.Forms.SaveFileDialog();
 			this.SuspendLayout();
 			// 
 			// mainMenu
 			// 
 			this.mainMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					 this.menuItem_file,
+																					 this.menuItem_view,
 																					 this.menuItem_help});
 			// 
 			// menuItem_file
@@ -84,7 +104,8 @@ namespace WebcamMagic
 			this.menuItem_file.Index = 0;
 			this.menuItem_file.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																						  this.menuItem_newCamera,
-																						  this.menuItem_editCamera});
+																						  this.menuItem_editCamera,
+																						  this.menuItem_saveImageAs});
 			this.menuItem_file.Text = "&File";
 			// 
 			// menuItem_newCamera
@@ -99,9 +120,56 @@ namespace WebcamMagic
 			this.menuItem_editCamera.Text = "&Edit camera...";
 			this.menuItem_editCamera.Click += new System.EventHandler(this.menuItem_editCamera_Click);
 			// 
+			// menuItem_saveImageAs
+			// 
+			this.menuItem_saveImageAs.Index = 2;
+			this.menuItem_saveImageAs.Text = "&Save image as...";
+			this.menuItem_saveImageAs.Click += new System.EventHandler(this.menuItem_saveImageAs_Click);
+			// 
+			// menuItem_view
+			// 
+			this.menuItem_view.Index = 1;
+			this.menuItem_view.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																						  this.menuItem_firstImage,
+																						  this.menuItem_previousImage,
+																						  this.menuItem_nextImage,
+																						  this.menuItem_lastImage,
+																						  this.menuItem_play});
+			this.menuItem_view.Text = "&View";
+			// 
+			// menuItem_firstImage
+			// 
+			this.menuItem_firstImage.Index = 0;
+			this.menuItem_firstImage.Text = "&First image";
+			this.menuItem_firstImage.Click += new System.EventHandler(this.menuItem_firstImage_Click);
+			// 
+			// menuItem_previousImage
+			// 
+			this.menuItem_previousImage.Index = 1;
+			this.menuItem_previousImage.Text = "P&revious image";
+			this.menuItem_previousImage.Click += new System.EventHandler(this.menuItem_previousImage_Click);
+			// 
+			// menuItem_nextImage
+			// 
+			this.menuItem_nextImage.Index = 2;
+			this.menuItem_nextImage.Text = "&Next image";
+			this.menuItem_nextImage.Click += new System.EventHandler(this.menuItem_nextImage_Click);
+			// 
+			// menuItem_lastImage
+			// 
+			this.menuItem_lastImage.Index = 3;
+			this.menuItem_lastImage.Text = "&Last image";
+			this.menuItem_lastImage.Click += new System.EventHandler(this.menuItem_lastImage_Click);
+			// 
+			// menuItem_play
+			// 
+			this.menuItem_play.Index = 4;
+			this.menuItem_play.Text = "&Play";
+			this.menuItem_play.Click += new System.EventHandler(this.menuItem_play_Click);
+			// 
 			// menuItem_help
 			// 
-			this.menuItem_help.Index = 1;
+			this.menuItem_help.Index = 2;
 			this.menuItem_help.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																						  this.menuItem_networkStatus,
 																						  this.menuItem_register,
@@ -168,6 +236,15 @@ namespace WebcamMagic
 			// 
 			this.timer_schedule.Interval = 1000;
 			this.timer_schedule.Tick += new System.EventHandler(this.timer_schedule_Tick);
+			// 
+			// timer_play
+			// 
+			this.timer_play.Tick += new System.EventHandler(this.timer_play_Tick);
+			// 
+			// saveFileDialog_image
+			// 
+			this.saveFileDialog_image.Filter = "BMP|*.bmp|JPEG|*.jpg|GIF|*.gif|TIFF|*.tif|PNG|*.png";
+			this.saveFileDialog_image.Title = "Save this image as...";
 			// 
 			// MainForm
 			// 
@@ -247,8 +324,92 @@ namespace WebcamMagic
 
 		private void listBox_cameras_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			_browser = null;
 			if (SelectedCamera != null)
 				ShowCamera(SelectedCamera);
+		}
+
+		// Walks the selected camera's saved pictures; made when first needed.
+		private ImageBrowser Browser
+		{
+			get
+			{
+				if (_browser == null && SelectedCamera != null)
+					_browser = new ImageBrowser(SelectedCamera, pictureBox);
+				return _browser;
+			}
+		}
+
+		private void menuItem_firstImage_Click(object sender, System.EventArgs e)
+		{
+			if (Browser != null)
+				Browser.firstImage();
+		}
+
+		private void menuItem_previousImage_Click(object sender, System.EventArgs e)
+		{
+			if (Browser != null)
+				Browser.prevImage();
+		}
+
+		private void menuItem_nextImage_Click(object sender, System.EventArgs e)
+		{
+			if (Browser != null)
+				Browser.nextImage();
+		}
+
+		private void menuItem_lastImage_Click(object sender, System.EventArgs e)
+		{
+			if (Browser != null)
+				Browser.lastImage();
+		}
+
+		private void menuItem_play_Click(object sender, System.EventArgs e)
+		{
+			if (globals.Playing)
+			{
+				StopPlaying();
+			}
+			else if (Browser != null)
+			{
+				timer_play.Interval = (int)(1000 / globals.Play_Speed);
+				globals.Playing = true;
+				timer_play.Enabled = true;
+				menuItem_play.Text = "&Stop";
+			}
+		}
+
+		private void StopPlaying()
+		{
+			globals.Playing = false;
+			timer_play.Enabled = false;
+			menuItem_play.Text = "&Play";
+		}
+
+		// At the end of the collection playback starts again when Play_Loop, else it stops.
+		private void timer_play_Tick(object sender, System.EventArgs e)
+		{
+			if (Browser == null)
+				StopPlaying();
+			else if (!Browser.nextImage())
+			{
+				if (globals.Play_Loop)
+				{
+					Browser.firstImage();
+				}
+				else
+				{
+					StopPlaying();
+					if (globals.Play_RewindAtEnd)
+						Browser.firstImage();
+				}
+			}
+		}
+
+		private void menuItem_saveImageAs_Click(object sender, System.EventArgs e)
+		{
+			if (pictureBox.Image != null && saveFileDialog_image.ShowDialog(this) == DialogResult.OK)
+				ImageHandler.SaveImageAs(pictureBox.Image, saveFileDialog_image.FileName);
 		}
 
 		private void menuItem_newCamera_Click(object sender, System.EventArgs e)
@@ -313,10 +474,10 @@ namespace WebcamMagic
 				Cameras camera = (Cameras)CList.CameraList[i];
 				if (!camera.active || !IsDue(camera, now, newMinute))
 					continue;
-				CaptureImage(camera);
+				bool kept = CaptureImage(camera);
 				if (i < listBox_cameras.Items.Count)
 					listBox_cameras.Items[i] = CameraText(camera);
-				if (i == listBox_cameras.SelectedIndex)
+				if (kept && i == listBox_cameras.SelectedIndex)
 					ShowCamera(camera);
 			}
 		}
@@ -345,8 +506,9 @@ namespace WebcamMagic
 			return false;
 		}
 
-		// Downloads or captures the camera's next picture into its next file name.
-		private void CaptureImage(Cameras camera)
+		// Downloads or captures the camera's next picture into its next file name; says whether
+		// the picture was kept.
+		private bool CaptureImage(Cameras camera)
 		{
 			string file = ImageHandler.LocalFilename(camera.LocalPath, camera.SerialType, camera.SerialTimeFormat, camera.LastFilenameSerial + 1);
 			string result = "";
@@ -377,25 +539,26 @@ namespace WebcamMagic
 			if (image == null)
 			{
 				camera.Status = result;
-				return;
+				return false;
 			}
 			if (globals.FilterBugs && image.Width <= globals.MaxBugWidth && image.Height <= globals.MaxBugHeight)
 			{
 				File.Delete(file);
 				camera.Status = "Picture too small, not kept";
-				return;
+				return false;
 			}
 			if (globals.IgnoreDuplicateImages && file != camera.LastFilename && ImageHandler.SameImage(file, camera.LastFilename))
 			{
 				File.Delete(file);
 				camera.Status = "Picture has not changed, not kept";
-				return;
+				return false;
 			}
 			camera.LastFilenameSerial++;
 			camera.LastFilename = file;
 			camera.LastImage = image;
 			camera.LastUpdateTime = DateTime.Now;
 			camera.Status = "OK";
+			return true;
 		}
 
 		private void MainForm_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -6,6 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 // The program keeps its state in statics (globals, CList): one test at a time.
@@ -32,6 +35,30 @@ namespace WebcamMagic.Tests
 		public static void Click(object form, string handler)
 		{
 			Call(form, handler, null, EventArgs.Empty);
+		}
+
+		// Runs the action, closing each message box it shows; gives their captions.
+		public static List<string> ClosingMessageBoxes(Action action)
+		{
+			List<string> captions = new List<string>();
+			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+			{
+				timer.Interval = 50;
+				timer.Tick += delegate
+				{
+					foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+					{
+						if (form.GetType().Name == "MessageBoxForm")
+						{
+							captions.Add(form.Text);
+							form.Close();
+						}
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return captions;
 		}
 
 		public static string TempFolder()
