@@ -262,6 +262,7 @@ namespace WebcamMagic
 			this.Text = "WebcamMagic";
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.MainForm_Closing);
 			this.Load += new System.EventHandler(this.MainForm_Load);
+			this.Shown += new System.EventHandler(this.MainForm_Shown);
 			this.DragEnter += new System.Windows.Forms.DragEventHandler(this.MainForm_DragEnter);
 			this.DragDrop += new System.Windows.Forms.DragEventHandler(this.MainForm_DragDrop);
 			this.ResumeLayout(false);
@@ -456,6 +457,13 @@ namespace WebcamMagic
 			if (globals.SplitterLocation > 0)
 				listBox_cameras.Width = globals.SplitterLocation;
 			timer_schedule.Enabled = true;
+		}
+
+		// The update check runs once the window is up, so that its notice has a window to stand on.
+		private void MainForm_Shown(object sender, System.EventArgs e)
+		{
+			if (support.etchTime())
+				new UpdateChecker().CheckForUpdate();
 		}
 
 		private void timer_schedule_Tick(object sender, System.EventArgs e)
