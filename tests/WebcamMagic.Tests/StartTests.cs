@@ -74,6 +74,18 @@ namespace WebcamMagic.Tests
 		}
 
 		[Fact]
+		public void SecondsBoxTakesOnlyDigits()
+		{
+			newitem dialog = new newitem();
+			KeyPressEventArgs letter = new KeyPressEventArgs('x');
+			KeyPressEventArgs digit = new KeyPressEventArgs('5');
+			Call(dialog, "textBox_SimpleSchedule_KeyPress", null, letter);
+			Call(dialog, "textBox_SimpleSchedule_KeyPress", null, digit);
+			Assert.True(letter.Handled);
+			Assert.False(digit.Handled);
+		}
+
+		[Fact]
 		public void EditingACameraChangesItInPlace()
 		{
 			string file = Path.Combine(TempFolder(), "cam.jpg");
@@ -124,6 +136,15 @@ namespace WebcamMagic.Tests
 			Assert.Equal("http://127.0.0.1:1/saved.jpg", loaded.URL);
 			Assert.Contains("saved.jpg", (string)Get<ListBox>(second, "listBox_cameras").Items[0]);
 			second.Dispose();
+		}
+
+		[Fact]
+		public void NetworkStatusShowsThisMachinesInterfaces()
+		{
+			support.CheckNetworkStatus();
+			NetworkStatus window = new NetworkStatus();
+			Assert.Contains("lo", Get<Label>(window, "label_status2").Text);
+			Assert.Contains("127.0.0.1", Get<Label>(window, "label_status1").Text);
 		}
 
 		[Fact]
