@@ -415,7 +415,8 @@ namespace WebcamMagic
 
 		private void menuItem_newCamera_Click(object sender, System.EventArgs e)
 		{
-			new newitem().ShowDialog(this);
+			using (newitem item = new newitem())
+				item.ShowDialog(this);
 			CamerasChanged();
 		}
 
@@ -424,7 +425,8 @@ namespace WebcamMagic
 			Cameras camera = SelectedCamera;
 			if (camera == null)
 				return;
-			new newitem(camera).ShowDialog(this);
+			using (newitem item = new newitem(camera))
+				item.ShowDialog(this);
 			int selected = listBox_cameras.SelectedIndex;
 			CamerasChanged();
 			listBox_cameras.SelectedIndex = selected;
@@ -433,17 +435,20 @@ namespace WebcamMagic
 		private void menuItem_networkStatus_Click(object sender, System.EventArgs e)
 		{
 			support.CheckNetworkStatus();
-			new NetworkStatus().ShowDialog(this);
+			using (NetworkStatus status = new NetworkStatus())
+				status.ShowDialog(this);
 		}
 
 		private void menuItem_register_Click(object sender, System.EventArgs e)
 		{
-			new About(true, "Register WebcamMagic").ShowDialog(this);
+			using (About about = new About(true, "Register WebcamMagic"))
+				about.ShowDialog(this);
 		}
 
 		private void menuItem_about_Click(object sender, System.EventArgs e)
 		{
-			new About("About WebcamMagic").ShowDialog(this);
+			using (About about = new About("About WebcamMagic"))
+				about.ShowDialog(this);
 		}
 
 		// The saved place is set after the form has scaled itself to its font.
@@ -588,7 +593,8 @@ namespace WebcamMagic
 					return;
 				}
 			}
-			new newitem(dropped.URL).ShowDialog(this);
+			using (newitem item = new newitem(dropped.URL))
+				item.ShowDialog(this);
 			CamerasChanged();
 		}
 
