@@ -34,18 +34,18 @@ public class ImageHandlers
 
 
 			// Get the response.
-			HttpWebResponse retr = (HttpWebResponse)request.GetResponse();
+			using (HttpWebResponse retr = (HttpWebResponse)request.GetResponse()) {
 	
 			// Get the stream from the returned web response and create a new image
 			Stream mystream = retr.GetResponseStream();
 			retval = Image.FromStream(mystream);
-			retr.Close();
+			}
 			}
 		catch (WebException we)
 			{
 			string result = "";
-			HttpWebResponse errorResponse = we.Response as HttpWebResponse;
-			result = errorResponse != null ? errorResponse.StatusDescription : we.Message;
+			using (HttpWebResponse errorResponse = we.Response as HttpWebResponse)
+				result = errorResponse != null ? errorResponse.StatusDescription : we.Message;
 			}
 		catch (Exception e)
 			{
@@ -69,16 +69,18 @@ public class ImageHandlers
 
 
 			// Get the response.
-			HttpWebResponse retr = (HttpWebResponse)request.GetResponse();
+			using (HttpWebResponse retr = (HttpWebResponse)request.GetResponse()) {
 	
 			// Get the stream from the returned web response and create a new image
 			Stream mystream = retr.GetResponseStream();
 			retval = Image.FromStream(mystream);
 			}
+			}
 		catch (WebException we)
 			{
 			try {
 			result = ((HttpWebResponse)we.Response).StatusDescription;
+			we.Response.Close();
 			}
 			catch(Exception e)
 				{
@@ -107,22 +109,25 @@ public class ImageHandlers
 
 
 			// Get the response.
-			HttpWebResponse retr = (HttpWebResponse)request.GetResponse();
+			using (HttpWebResponse retr = (HttpWebResponse)request.GetResponse()) {
 	
 			// Get the stream from the returned web response and create a new image
 			Stream mystream = retr.GetResponseStream();
 			retval = Image.FromStream(mystream);
 			retval.Save(localpath);
 			}
+			}
 		catch (WebException we)
 			{
 			string result ;
-			HttpWebResponse errorResponse = we.Response as HttpWebResponse;
-			result = errorResponse != null ? errorResponse.StatusDescription : we.Message;
+			using (HttpWebResponse errorResponse = we.Response as HttpWebResponse)
+				result = errorResponse != null ? errorResponse.StatusDescription : we.Message;
 			}
 		catch (Exception e)
 			{
 			string result = e.Message;
+			// The picture was not saved: none is handed back.
+			retval = null;
 			}
 		return retval;
 		}
@@ -141,22 +146,24 @@ public class ImageHandlers
 
 
 			// Get the response.
-			HttpWebResponse retr = (HttpWebResponse)request.GetResponse();
+			using (HttpWebResponse retr = (HttpWebResponse)request.GetResponse()) {
 	
 			// Get the stream from the returned web response and create a new image
 			Stream mystream = retr.GetResponseStream();
 			retval = Image.FromStream(mystream);
 			retval.Save(localpath);
-			retr.Close();
+			}
 			}
 		catch (WebException we)
 			{
-			HttpWebResponse errorResponse = we.Response as HttpWebResponse;
-			result = errorResponse != null ? errorResponse.StatusDescription : we.Message;
+			using (HttpWebResponse errorResponse = we.Response as HttpWebResponse)
+				result = errorResponse != null ? errorResponse.StatusDescription : we.Message;
 			}
 		catch (Exception e)
 			{
 			result = e.Message;
+			// The picture was not saved: none is handed back.
+			retval = null;
 			}
 		return retval;
 		}
@@ -189,7 +196,7 @@ public class ImageHandlers
 		string x;
 
 		int i = p.LastIndexOf('.');
-		if (i == -1)	// no extension, just add time at end and we're done
+		if (i == -1 || i < p.LastIndexOf(Path.DirectorySeparatorChar))	// no extension, just add time at end and we're done
 			i = p.Length;
 
 		switch(serialtype)
@@ -210,20 +217,17 @@ public class ImageHandlers
 		{
 		MD5 hash = new MD5CryptoServiceProvider();
 		byte[] p1Bytes, p2Bytes;
-		FileStream p1FS, p2FS;
 
 		if (p1 == null || p2 == null)
 			return false;
 
 		try {
-		p1FS = new FileStream(p1, FileMode.Open, FileAccess.Read);
-		p2FS = new FileStream(p2, FileMode.Open, FileAccess.Read);
+		using (FileStream p1FS = new FileStream(p1, FileMode.Open, FileAccess.Read))
+		using (FileStream p2FS = new FileStream(p2, FileMode.Open, FileAccess.Read)) {
 	
 		p1Bytes = hash.ComputeHash(p1FS);
 		p2Bytes = hash.ComputeHash(p2FS);
-
-		p1FS.Close();
-		p2FS.Close();
+		}
 		}
 		catch
 		{
@@ -247,17 +251,20 @@ public void SaveImageAs(Image image, string filename)
 		if ((filename.ToLower().EndsWith(".bmp")))
 			image.Save(filename, ImageFormat.Bmp);				
 
-		if ((filename.ToLower().EndsWith(".jpg")))
+		else if ((filename.ToLower().EndsWith(".jpg")) || (filename.ToLower().EndsWith(".jpeg")))
 			image.Save(filename, ImageFormat.Jpeg);
 
-		if ((filename.ToLower().EndsWith(".gif")))
+		else if ((filename.ToLower().EndsWith(".gif")))
 			image.Save(filename, ImageFormat.Gif);
 
-		if ((filename.ToLower().EndsWith(".tif")))
+		else if ((filename.ToLower().EndsWith(".tif")) || (filename.ToLower().EndsWith(".tiff")))
 			image.Save(filename, ImageFormat.Tiff);
 
-		if ((filename.ToLower().EndsWith(".png")))
+		else if ((filename.ToLower().EndsWith(".png")))
 			image.Save(filename, ImageFormat.Png);
+
+		else
+			throw new NotSupportedException("No picture format is known for " + Path.GetFileName(filename));
 		}  
 		catch (Exception ex)
 		{

@@ -92,14 +92,15 @@ namespace WebcamMagic.Tests
 			string folder = TempFolder();
 			ImageHandlers handler = new ImageHandlers();
 			Bitmap picture = new Bitmap(new MemoryStream(TestServer.Picture(Color.Blue)));
-			foreach (var saved in new[] { Tuple.Create("bmp", ImageFormat.Bmp), Tuple.Create("jpg", ImageFormat.Jpeg),
-				Tuple.Create("gif", ImageFormat.Gif), Tuple.Create("tif", ImageFormat.Tiff), Tuple.Create("png", ImageFormat.Png) })
+			foreach (var saved in new[] { Tuple.Create("bmp", ImageFormat.Bmp), Tuple.Create("jpg", ImageFormat.Jpeg), Tuple.Create("jpeg", ImageFormat.Jpeg),
+				Tuple.Create("gif", ImageFormat.Gif), Tuple.Create("tif", ImageFormat.Tiff), Tuple.Create("tiff", ImageFormat.Tiff), Tuple.Create("png", ImageFormat.Png) })
 			{
 				string file = Path.Combine(folder, "saved." + saved.Item1);
 				handler.SaveImageAs(picture, file);
 				using (Image read = Image.FromFile(file))
 					Assert.Equal(saved.Item2.Guid, read.RawFormat.Guid);
 			}
+			Assert.Equal(new[] { "Image Viewer - Error" }, ClosingMessageBoxes(() => handler.SaveImageAs(picture, Path.Combine(folder, "saved.txt"))));
 		}
 	}
 }

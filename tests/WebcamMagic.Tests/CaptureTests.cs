@@ -76,7 +76,8 @@ namespace WebcamMagic.Tests
 			int served = 0;
 			using (TestServer server = new TestServer(path =>
 				path == "/cam.jpg" ? TestServer.Picture(Color.FromArgb(40 * ++served, 0, 0))
-				: path == "/same.jpg" ? TestServer.Picture(Color.Green) : null))
+				: path == "/same.jpg" ? TestServer.Picture(Color.Green)
+				: path == "/text.jpg" ? System.Text.Encoding.ASCII.GetBytes("not a picture") : null))
 			{
 				string folder = TempFolder();
 				globals.IgnoreDuplicateImages = true;
@@ -107,6 +108,26 @@ namespace WebcamMagic.Tests
 				Call(form, "CaptureDueCameras", DateTime.Now);
 				Assert.Equal("Not Found", camera.Status);
 				Assert.Equal(4, Directory.GetFiles(folder).Length);
+
+				// Answers that are no picture leave no connection taken.
+				camera.URL = server.Address + "text.jpg";
+				for (int i = 0; i < 3; i++)
+					Call(form, "CaptureDueCameras", DateTime.Now);
+				camera.URL = server.Address + "cam.jpg";
+				Call(form, "CaptureDueCameras", DateTime.Now);
+				Assert.Equal("OK", camera.Status);
+
+				// A last picture deleted by hand leaves the new one free.
+				File.Delete(camera.LastFilename);
+				Call(form, "CaptureDueCameras", DateTime.Now);
+				using (new FileStream(camera.LastFilename, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+
+				// A picture that can't be saved is not kept.
+				int serial = camera.LastFilenameSerial;
+				camera.LocalPath = Path.Combine(folder, "gone", "cam.jpg");
+				Call(form, "CaptureDueCameras", DateTime.Now);
+				Assert.NotEqual("OK", camera.Status);
+				Assert.Equal(serial, camera.LastFilenameSerial);
 				form.Dispose();
 			}
 		}
