@@ -803,7 +803,9 @@ namespace WebcamMagic
 			if (radioButton_localcam.Checked)
 			{
 				im.CameraType = 1;
-				im.CameraName = comboBox_cameras.SelectedItem.ToString();
+				// When no device is chosen, the camera keeps its previous CameraName.
+				if (comboBox_cameras.SelectedIndex != -1)
+					im.CameraName = comboBox_cameras.SelectedItem.ToString();
 			}
 			// Text without a directory separator is taken as a bare file name and placed in
 			// DefaultImageFolder.
@@ -1038,6 +1040,7 @@ namespace WebcamMagic
 			axVideoCapX.Preview=true;
 			// 160 x 120 matches the size of the capture control.
 			axVideoCapX.SetVideoFormat(160, 120);
+			_previewing = true;
 		}
 
 		private void button_Cancel_Click(object sender, System.EventArgs e)
@@ -1191,8 +1194,9 @@ namespace WebcamMagic
 
 		private void textBox_SimpleSchedule_TextChanged(object sender, System.EventArgs e)
 		{
-			if (textBox_SimpleSchedule.Text.Length > 0)
-				label_SimpleSchedule.Text = string.Format("[{0} minutes]", int.Parse(textBox_SimpleSchedule.Text)/60);
+			int seconds;
+			if (int.TryParse(textBox_SimpleSchedule.Text, out seconds))
+				label_SimpleSchedule.Text = string.Format("[{0} minutes]", seconds/60);
 			else
 				label_SimpleSchedule.Text = "[ ]";
 		}
@@ -1249,6 +1253,7 @@ namespace WebcamMagic
 			if (_previewing)
 			{
 				_localCamera.previewStop();
+				axVideoCapX.Connected = false;
 			}
 		}
 
@@ -1272,9 +1277,12 @@ namespace WebcamMagic
 			if ( keyData == Keys.Escape)
 				button_Cancel_Click(null, null);
 			// Enter goes through the OK handler, so pressing it saves the settings just as the
-			// button does.
+			// button does. The key is then taken, so a focused OK button is not clicked again.
 			if ( keyData == Keys.Enter)
+			{
 				button_OK_Click(null, null);
+				return true;
+			}
 			return base.ProcessDialogKey( keyData );
 		}
 		#endregion

@@ -170,6 +170,11 @@ namespace WebcamMagic.Tests
 			Assert.Equal(1, camera.CameraType);
 			Assert.Equal("Stand-in video device 2", camera.CameraName);
 			Assert.False(camera.Active);
+
+			// Its device gone, the camera keeps its name through an edit.
+			camera.CameraName = "Unplugged device";
+			Click(new newitem(camera), "button_OK_Click");
+			Assert.Equal("Unplugged device", camera.CameraName);
 		}
 
 		[Fact]

@@ -83,6 +83,10 @@ namespace WebcamMagic.Tests
 			Call(dialog, "textBox_SimpleSchedule_KeyPress", null, digit);
 			Assert.True(letter.Handled);
 			Assert.False(digit.Handled);
+
+			// Pasted text is no number: the minutes label empties.
+			Get<TextBox>(dialog, "textBox_SimpleSchedule").Text = "2 minutes";
+			Assert.Equal("[ ]", Get<Label>(dialog, "label_SimpleSchedule").Text);
 		}
 
 		[Fact]
