@@ -59,13 +59,12 @@ namespace WebcamMagic
                     // On failure the method still returns false and updates the status strings.
                     globals.CheckFailed = true;
                 }
-                // The buffers are decoded in full, so each string keeps the trailing NUL padding
-                // after the native text, and empty buffers give all-NUL strings when the call
-                // throws.
+                // The licence status is decoded in full, NUL padding and all; the network texts
+                // end where the native text ends, and are empty when the call throws.
                 globals.ArmStatus = Encoding.ASCII.GetString(result);
-                globals.statusNetwork1 = Encoding.ASCII.GetString(result1);
-                   globals.statusNetwork2 = Encoding.ASCII.GetString(result2);
-                globals.statusNetwork3 = Encoding.ASCII.GetString(result3);
+                globals.statusNetwork1 = Encoding.ASCII.GetString(result1).TrimEnd('\0');
+                   globals.statusNetwork2 = Encoding.ASCII.GetString(result2).TrimEnd('\0');
+                globals.statusNetwork3 = Encoding.ASCII.GetString(result3).TrimEnd('\0');
                 return value;
         }
 

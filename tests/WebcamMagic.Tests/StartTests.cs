@@ -149,6 +149,7 @@ namespace WebcamMagic.Tests
 			NetworkStatus window = new NetworkStatus();
 			Assert.Contains("lo", Get<Label>(window, "label_status2").Text);
 			Assert.Contains("127.0.0.1", Get<Label>(window, "label_status1").Text);
+			Assert.Contains(globals.statusNetwork3, new[] { "Network connection is up", "No network connection" });
 		}
 
 		[Fact]
