@@ -31,7 +31,10 @@ _pictureBox = pictureBox;
 	else
 		_rootdir = new DirectoryInfo(".");
 
-	_pattern = p.Substring(0, p.LastIndexOf('.')) + "_*" + p.Substring(p.LastIndexOf('.'));
+	int dot = p.LastIndexOf('.');
+	if (dot == -1)	// no extension: the serial or time stamp is at the end
+		dot = p.Length;
+	_pattern = p.Substring(0, dot) + "_*" + p.Substring(dot);
 	_collectionFiles = _rootdir.GetFiles(_pattern);
 	// GetFiles gives no order on every platform: the collection goes by name.
 	Array.Sort(_collectionFiles, (a, b) => string.CompareOrdinal(a.Name, b.Name));
@@ -49,7 +52,11 @@ public void ShowCollectionImage()
 		return;
 	string imagepath = _rootdir.FullName + System.IO.Path.DirectorySeparatorChar + _collectionFiles[_fileIndex].Name;
 
-	_pictureBox.Image = ImageHandler.ScaleImage(new Bitmap(imagepath), _pictureBox.Width, _pictureBox.Height, globals.PictureStretched);
+	Bitmap source = new Bitmap(imagepath);
+	_pictureBox.Image = ImageHandler.ScaleImage(source, _pictureBox.Width, _pictureBox.Height, globals.PictureStretched);
+	// A scaled copy no longer needs its file.
+	if (_pictureBox.Image != source)
+		source.Dispose();
 	globals.pictureLabel.Text = _collectionFiles[_fileIndex].Name;
 }
 
