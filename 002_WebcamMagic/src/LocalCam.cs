@@ -21,6 +21,7 @@ namespace WebcamMagic
 		public static short SWP_NOMOVE = 0X2;
 		public static short SWP_NOZORDER = 0X4;
 		public static int BI_JPEG = 0x4;
+		public static int BI_RGB = 0x0;
 		
 		public struct BITMAPINFOHEADER
 		{
@@ -187,7 +188,7 @@ namespace WebcamMagic
 			// The NOSTOP grab takes a frame without halting the preview, and the following call
 			// saves that held frame as a DIB.
 			capGrabFrame(CaptureHandle);
-			capFileSaveDIB(CaptureHandle, "e:\\temp\\t.bmp");
+			capFileSaveDIB(CaptureHandle, this.frameFile);
 		}
 		
 		private int MapWebcamToWindow(int lWidth, int lHeight, int hWnd)
@@ -197,17 +198,10 @@ namespace WebcamMagic
 			BITMAPINFO BmpFormat;
 			BmpFormat = new BITMAPINFO();
 			int result = 0;
-			result = SendMessageAsBitmap((IntPtr) this.CaptureHandle, WM_CAP_GET_VIDEOFORMAT, (IntPtr) result, ref BmpFormat);
-			BmpFormat.bmiHeader.biSize = result;
-			BmpFormat.bmiHeader.biWidth = lWidth;
-			BmpFormat.bmiHeader.biHeight = lHeight;
-			BmpFormat.bmiHeader.biPlanes = 1;
-			BmpFormat.bmiHeader.biBitCount = 24;
-			BmpFormat.bmiHeader.biCompression = BI_JPEG;
 			
-			// Index 1 here and in the connect call below select the same driver. Its description
-			// becomes the capture window's title.
-			capGetDriverDescriptionA(1, devName, 256, verName, 256);
+			// deviceIndex here and in the connect call below select the same driver. Its
+			// description becomes the capture window's title.
+			capGetDriverDescriptionA((Int16) this.deviceIndex, devName, 256, verName, 256);
 			System.Text.Encoding.ASCII.GetString(devName);
 			System.Text.Encoding.ASCII.GetString(verName);
 
@@ -216,10 +210,17 @@ namespace WebcamMagic
 				this.WS_VISIBLE | this.WS_CHILD, 0, 0,
 				lWidth, (short) lHeight, (IntPtr) hWnd, 0);
 
-			// Preview and format setup run only if the driver connects. The method returns 0
-			// either way.
-			if (this.capDriverConnect(this.CaptureHandle, 1) == true)
+			// Preview and format setup run only if the driver connects, the format being read
+			// from the connected capture window. The method returns 0 either way.
+			if (this.capDriverConnect(this.CaptureHandle, (Int16) this.deviceIndex) == true)
 			{
+				result = SendMessageAsBitmap((IntPtr) this.CaptureHandle, WM_CAP_GET_VIDEOFORMAT, (IntPtr) result, ref BmpFormat);
+				BmpFormat.bmiHeader.biSize = result;
+				BmpFormat.bmiHeader.biWidth = lWidth;
+				BmpFormat.bmiHeader.biHeight = lHeight;
+				BmpFormat.bmiHeader.biPlanes = 1;
+				BmpFormat.bmiHeader.biBitCount = 24;
+				BmpFormat.bmiHeader.biCompression = BI_RGB;
 				this.capPreviewScale(this.CaptureHandle, 1);
 				// A preview interval of 66 ms gives about 1000/66 ≈ 15 frames per second.
 				this.capPreviewRate(this.CaptureHandle, 66);
@@ -297,19 +298,19 @@ namespace WebcamMagic
 		
 		private bool capFileSaveAs(int lwnd, string szName)
 		{
-			bool result = (LocalCam.SendMessageAsString((System.IntPtr) lwnd, WM_CAP_FILE_SAVEAS, (IntPtr) 0, szName.ToCharArray()) != 0);
+			bool result = (LocalCam.SendMessageAsString((System.IntPtr) lwnd, WM_CAP_FILE_SAVEAS, (IntPtr) 0, (szName + "\0").ToCharArray()) != 0);
 			return result;
 		}
 		
 		private bool capFileSaveDIB(int lwnd, string szName)
 		{
-			bool result = (LocalCam.SendMessageAsString((System.IntPtr) lwnd, WM_CAP_FILE_SAVEDIB, (IntPtr) 0, szName.ToCharArray()) != 0);
+			bool result = (LocalCam.SendMessageAsString((System.IntPtr) lwnd, WM_CAP_FILE_SAVEDIB, (IntPtr) 0, (szName + "\0").ToCharArray()) != 0);
 			return result;
 		}
 		
 		private bool capFileSetCaptureFile(int lwnd, string szName)
 		{
-			bool result = (LocalCam.SendMessageAsString((System.IntPtr) lwnd, WM_CAP_FILE_SET_CAPTURE_FILE, (IntPtr) 0, szName.ToCharArray()) != 0);
+			bool result = (LocalCam.SendMessageAsString((System.IntPtr) lwnd, WM_CAP_FILE_SET_CAPTURE_FILE, (IntPtr) 0, (szName + "\0").ToCharArray()) != 0);
 			return result;
 		}
 
@@ -361,11 +362,11 @@ namespace WebcamMagic
 			byte[] verName=new byte[256];
 			for (int i=0;i<10;i++) 
 			{
-				capGetDriverDescriptionA((Int16) i, devName, 256, null, 256);					
-				// The first index with an empty description ends the list, and the count found so
-				// far is returned. devices needs room for that many entries, up to 10. Each stored
-				// string keeps all 256 characters, including the trailing NULs.
-				if (devName[0] == 0)
+				bool found = capGetDriverDescriptionA((Int16) i, devName, 256, null, 256);
+				// The first index without a driver or with an empty description ends the list, and
+				// the count found so far is returned. devices needs room for that many entries, up
+				// to 10. Each stored string keeps all 256 characters, including the trailing NULs.
+				if (!found || devName[0] == 0)
 				{			
 					return i;
 				}			
@@ -410,7 +411,7 @@ namespace WebcamMagic
 				BmpFormat.bmiHeader.biHeight = 240;
 				BmpFormat.bmiHeader.biPlanes = 1;
 				BmpFormat.bmiHeader.biBitCount = 24;
-				BmpFormat.bmiHeader.biCompression = BI_JPEG;
+				BmpFormat.bmiHeader.biCompression = BI_RGB;
 				capSetVideoFormat(this.CaptureHandle, ref BmpFormat, Marshal.SizeOf(BmpFormat));
 			}
 			return success;
@@ -447,6 +448,7 @@ namespace WebcamMagic
 			BITMAPINFO BmpFormat;
 			BmpFormat = new BITMAPINFO();
 			int result = 0;
+			bool success = false;
 			
 			devName[0]= (byte)'P';
 			devName[1]= (byte) '\0';
@@ -456,6 +458,7 @@ namespace WebcamMagic
 				lWidth, (short) lHeight, (IntPtr) hWnd, 0);
 			if (this.capDriverConnect(this.CaptureHandle, (Int16) device))
 			{
+				success = true;
 				// get format
 				result = capGetVideoFormatSize(this.CaptureHandle);
 				BmpFormat.bmiHeader.biSize = result;
@@ -476,8 +479,8 @@ namespace WebcamMagic
 				BmpFormat.bmiHeader.biWidth, BmpFormat.bmiHeader.biHeight, 
 				SWP_NOMOVE | SWP_NOZORDER);
 			}
-			// Returns true even when the driver fails to connect.
-			return true;
+			// Returns false when the driver fails to connect.
+			return success;
 		}
 		
 		public void previewStop()
