@@ -72,9 +72,9 @@ namespace WebcamMagic
 		{
 			if(i!=null)
 			{
-				if(i.CameraType == 0)
+				if(i.CameraType == (int)CamTypes.web)
 					return (i.URL == this.URL);
-				else if(i.CameraType == 1)
+				else if(i.CameraType == (int)CamTypes.local)
 					return (i.CameraName == this.CameraName);
 			}
 			return false;
@@ -89,7 +89,7 @@ namespace WebcamMagic
 				Active = value;
 				if(!Active)
 				{
-					if(this.CameraType == 1)//local cam
+					if(this.CameraType == (int)CamTypes.local)
 					{
 						if(CaptureDevice != null && CaptureDevice.axVideoCapX.Connected)
 						{

@@ -301,7 +301,7 @@ namespace WebcamMagic
 			listBox_cameras.Items.Clear();
 			foreach (Cameras camera in CList.CameraList)
 			{
-				if (camera.CameraType == 1 && camera.CaptureDevice == null)
+				if (camera.CameraType == (int)CamTypes.local && camera.CaptureDevice == null)
 					camera.CaptureDevice = new dxcapture();
 				listBox_cameras.Items.Add(CameraText(camera));
 			}
@@ -309,7 +309,7 @@ namespace WebcamMagic
 
 		private static string CameraText(Cameras camera)
 		{
-			return string.Format("{0}  [{1}]", camera.CameraType == 1 ? camera.CameraName : camera.URL, camera.Status);
+			return string.Format("{0}  [{1}]", camera.CameraType == (int)CamTypes.local ? camera.CameraName : camera.URL, camera.Status);
 		}
 
 		private Cameras SelectedCamera
@@ -526,7 +526,7 @@ namespace WebcamMagic
 			string file = ImageHandler.LocalFilename(camera.LocalPath, camera.SerialType, camera.SerialTimeFormat, camera.LastFilenameSerial + 1);
 			string result = "";
 			Image image = null;
-			if (camera.CameraType == 0)
+			if (camera.CameraType == (int)CamTypes.web)
 			{
 				image = ImageHandler.GetImage(camera.URL, file, ref result);
 			}

@@ -114,7 +114,7 @@ static public void saveAppConfig()
 
 static public void loadAppConfig()
     {
-    config.ConfigType = 1;
+    config.ConfigType = (int)ConfigFileType.AppConfig;
 
     try 
 	{

@@ -797,12 +797,12 @@ namespace WebcamMagic
 			{
 				// 0 is a URL source and 1 is a local device. LoadSettings switches on the same
 				// codes.
-				im.CameraType = 0;
+				im.CameraType = (int)CamTypes.web;
 				im.URL = textBox_url.Text;
 			}
 			if (radioButton_localcam.Checked)
 			{
-				im.CameraType = 1;
+				im.CameraType = (int)CamTypes.local;
 				// When no device is chosen, the camera keeps its previous CameraName.
 				if (comboBox_cameras.SelectedIndex != -1)
 					im.CameraName = comboBox_cameras.SelectedItem.ToString();
@@ -932,10 +932,10 @@ namespace WebcamMagic
 		{
 			switch(im.CameraType)
 			{
-				case 0:
+				case (int)CamTypes.web:
 					radioButton_webcam.Checked = true;
 					break;
-				case 1:
+				case (int)CamTypes.local:
 					radioButton_localcam.Checked = true;
 					break;
 			}
