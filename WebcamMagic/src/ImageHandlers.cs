@@ -43,13 +43,11 @@ public class ImageHandlers
 			}
 		catch (WebException we)
 			{
-			string result = "";
-			using (HttpWebResponse errorResponse = we.Response as HttpWebResponse)
-				result = errorResponse != null ? errorResponse.StatusDescription : we.Message;
+			if (we.Response != null)
+				we.Response.Close();
 			}
-		catch (Exception e)
+		catch (Exception)
 			{
-			string result = e.Message;
 			}
 
 		return retval;
@@ -119,13 +117,11 @@ public class ImageHandlers
 			}
 		catch (WebException we)
 			{
-			string result ;
-			using (HttpWebResponse errorResponse = we.Response as HttpWebResponse)
-				result = errorResponse != null ? errorResponse.StatusDescription : we.Message;
+			if (we.Response != null)
+				we.Response.Close();
 			}
-		catch (Exception e)
+		catch (Exception)
 			{
-			string result = e.Message;
 			// The picture was not saved: none is handed back.
 			retval = null;
 			}

@@ -202,8 +202,6 @@ namespace WebcamMagic
 			// deviceIndex here and in the connect call below select the same driver. Its
 			// description becomes the capture window's title.
 			capGetDriverDescriptionA((Int16) this.deviceIndex, devName, 256, verName, 256);
-			System.Text.Encoding.ASCII.GetString(devName);
-			System.Text.Encoding.ASCII.GetString(verName);
 
 			// The height is narrowed to short to match the import, so values above 32767 wrap.
 			this.CaptureHandle = capCreateCaptureWindowA(devName,
@@ -256,8 +254,7 @@ namespace WebcamMagic
 
 		private int capGetVideoFormat(int hCapWnd, ref BITMAPINFO BmpFormat, int CapFormatSize)
 		{
-			int result = SendMessageAsBitmap((IntPtr) hCapWnd, WM_CAP_GET_VIDEOFORMAT, (IntPtr) CapFormatSize, ref BmpFormat);
-			return result;
+			return SendMessageAsBitmap((IntPtr) hCapWnd, WM_CAP_GET_VIDEOFORMAT, (IntPtr) CapFormatSize, ref BmpFormat);
 		}
 		
 		private bool capSetVideoFormat(int hCapWnd, ref BITMAPINFO BmpFormat, int CapFormatSize)
@@ -268,68 +265,57 @@ namespace WebcamMagic
 		
 		private int capGetVideoFormatSize(int hCapWnd)
 		{
-			int result = SendMessage((IntPtr) hCapWnd, WM_CAP_GET_VIDEOFORMAT, (IntPtr) 0, (IntPtr) 0);
-			return result;
+			return SendMessage((IntPtr) hCapWnd, WM_CAP_GET_VIDEOFORMAT, (IntPtr) 0, (IntPtr) 0);
 		}
 		
 		private bool capPreview(int lwnd, int f)
 		{
-			bool result = (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_SET_PREVIEW, (IntPtr) f, (IntPtr) 0) != 0);
-			return result;
+			return (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_SET_PREVIEW, (IntPtr) f, (IntPtr) 0) != 0);
 		}
 		
 		private bool capPreviewRate(int lwnd, Int16 wMS)
 		{
-			bool result = (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_SET_PREVIEWRATE, (IntPtr) wMS, (IntPtr) 0) != 0);
-			return result;
+			return (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_SET_PREVIEWRATE, (IntPtr) wMS, (IntPtr) 0) != 0);
 		}
 		
 		private bool capPreviewScale(int lwnd, int f)
 		{
-			bool result = (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_SET_SCALE, (IntPtr) f, (IntPtr) 0) != 0);
-			return result;
+			return (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_SET_SCALE, (IntPtr) f, (IntPtr) 0) != 0);
 		}
 		
 		private bool capGrabFrame(int lwnd)
 		{
-			bool result = (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_GRAB_FRAME_NOSTOP, (IntPtr) 0, (IntPtr) 0) != 0);
-			return result;
+			return (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_GRAB_FRAME_NOSTOP, (IntPtr) 0, (IntPtr) 0) != 0);
 		}
 		
 		private bool capFileSaveAs(int lwnd, string szName)
 		{
-			bool result = (LocalCam.SendMessageAsString((System.IntPtr) lwnd, WM_CAP_FILE_SAVEAS, (IntPtr) 0, (szName + "\0").ToCharArray()) != 0);
-			return result;
+			return (LocalCam.SendMessageAsString((System.IntPtr) lwnd, WM_CAP_FILE_SAVEAS, (IntPtr) 0, (szName + "\0").ToCharArray()) != 0);
 		}
 		
 		private bool capFileSaveDIB(int lwnd, string szName)
 		{
-			bool result = (LocalCam.SendMessageAsString((System.IntPtr) lwnd, WM_CAP_FILE_SAVEDIB, (IntPtr) 0, (szName + "\0").ToCharArray()) != 0);
-			return result;
+			return (LocalCam.SendMessageAsString((System.IntPtr) lwnd, WM_CAP_FILE_SAVEDIB, (IntPtr) 0, (szName + "\0").ToCharArray()) != 0);
 		}
 		
 		private bool capFileSetCaptureFile(int lwnd, string szName)
 		{
-			bool result = (LocalCam.SendMessageAsString((System.IntPtr) lwnd, WM_CAP_FILE_SET_CAPTURE_FILE, (IntPtr) 0, (szName + "\0").ToCharArray()) != 0);
-			return result;
+			return (LocalCam.SendMessageAsString((System.IntPtr) lwnd, WM_CAP_FILE_SET_CAPTURE_FILE, (IntPtr) 0, (szName + "\0").ToCharArray()) != 0);
 		}
 
 		private bool capCaptureSingleFrameOpen(int lwnd)
 		{
-			bool result = (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_SINGLE_FRAME_OPEN, (IntPtr) 0, (IntPtr) 0) != 0);
-			return result;
+			return (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_SINGLE_FRAME_OPEN, (IntPtr) 0, (IntPtr) 0) != 0);
 		}
 		
 		private bool capCaptureSingleFrame(int lwnd)
 		{
-			bool result = (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_SINGLE_FRAME, (IntPtr) 0, (IntPtr) 0) != 0);
-			return result;
+			return (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_SINGLE_FRAME, (IntPtr) 0, (IntPtr) 0) != 0);
 		}
 		
 		private bool capCaptureSingleFrameClose(int lwnd)
 		{
-			bool result = (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_SINGLE_FRAME_CLOSE, (IntPtr) 0, (IntPtr) 0) != 0);
-			return result;
+			return (LocalCam.SendMessage((System.IntPtr) lwnd, WM_CAP_SINGLE_FRAME_CLOSE, (IntPtr) 0, (IntPtr) 0) != 0);
 		}
 
 		private int GetDeviceIndex(string name)

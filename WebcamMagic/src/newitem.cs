@@ -77,7 +77,6 @@ namespace WebcamMagic
 		public newitem(Cameras i)
 		{
 			InitializeComponent();
-			NewItem = new Cameras();
 			// The dialog edits the caller's instance. Apart from the serial reset, nothing is
 			// written to it until SaveSettings runs on OK.
 			NewItem = i;
@@ -969,11 +968,6 @@ namespace WebcamMagic
 					break;
 			}
 			textBox_SimpleSchedule.Text = im.ScheduleMinuteFrequency.ToString();
-			scheduler_months.SelectedItem = im.ScheduleMonth;
-			scheduler_days.SelectedItem = im.ScheduleDay;
-			scheduler_hours.SelectedItem = im.ScheduleHours;
-			scheduler_minutes.SelectedItem = im.ScheduleMinutes;
-
 			scheduler_months.SelectedItem = im.ScheduleMonth;
 			scheduler_days.SelectedItem = im.ScheduleDay;
 			scheduler_hours.SelectedItem = im.ScheduleHours;
