@@ -83,19 +83,19 @@ public void CheckForUpdate()
 	try
 	{
 
-		System.Net.HttpWebRequest ewr = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(uri);
-		ewr.UserAgent = Assembly.GetExecutingAssembly().FullName;
+		System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(uri);
+		request.UserAgent = Assembly.GetExecutingAssembly().FullName;
 
-		System.Net.HttpWebResponse ewrp = (System.Net.HttpWebResponse) ewr.GetResponse();
-		System.IO.Stream imgStream = ewrp.GetResponseStream();
+		System.Net.HttpWebResponse response = (System.Net.HttpWebResponse) request.GetResponse();
+		System.IO.Stream stream = response.GetResponseStream();
 		System.Text.Encoding encoding = System.Text.Encoding.GetEncoding("utf-8");
 
-		System.IO.StreamReader ewrsr = new System.IO.StreamReader(imgStream, encoding);
+		System.IO.StreamReader reader = new System.IO.StreamReader(stream, encoding);
 
-		string result = ewrsr.ReadToEnd();
+		string result = reader.ReadToEnd();
 
-		ewrp.Close();
-		ewrsr.Close();
+		response.Close();
+		reader.Close();
 
 		decodeCH(result,calltype);
 	}

@@ -20,14 +20,14 @@ public ImageBrowser()
 {
 }
 
-public ImageBrowser(Cameras iim, PictureBox pictureBox)
+public ImageBrowser(Cameras camera, PictureBox pictureBox)
 {
 _pictureBox = pictureBox;
 
-	int i = iim.LocalPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
-	string p = iim.LocalPath.Substring(i+1);
+	int i = camera.LocalPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+	string p = camera.LocalPath.Substring(i+1);
 	if (i != -1)
-		_rootdir = new DirectoryInfo(iim.LocalPath.Substring(0, i));
+		_rootdir = new DirectoryInfo(camera.LocalPath.Substring(0, i));
 	else
 		_rootdir = new DirectoryInfo(".");
 

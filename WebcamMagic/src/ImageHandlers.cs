@@ -34,11 +34,11 @@ public class ImageHandlers
 
 
 			// Get the response.
-			using (HttpWebResponse retr = (HttpWebResponse)request.GetResponse()) {
+			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse()) {
 	
 			// Get the stream from the returned web response and create a new image
-			Stream mystream = retr.GetResponseStream();
-			retval = Image.FromStream(mystream);
+			Stream stream = response.GetResponseStream();
+			retval = Image.FromStream(stream);
 			}
 			}
 		catch (WebException we)
@@ -67,11 +67,11 @@ public class ImageHandlers
 
 
 			// Get the response.
-			using (HttpWebResponse retr = (HttpWebResponse)request.GetResponse()) {
+			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse()) {
 	
 			// Get the stream from the returned web response and create a new image
-			Stream mystream = retr.GetResponseStream();
-			retval = Image.FromStream(mystream);
+			Stream stream = response.GetResponseStream();
+			retval = Image.FromStream(stream);
 			}
 			}
 		catch (WebException we)
@@ -107,11 +107,11 @@ public class ImageHandlers
 
 
 			// Get the response.
-			using (HttpWebResponse retr = (HttpWebResponse)request.GetResponse()) {
+			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse()) {
 	
 			// Get the stream from the returned web response and create a new image
-			Stream mystream = retr.GetResponseStream();
-			retval = Image.FromStream(mystream);
+			Stream stream = response.GetResponseStream();
+			retval = Image.FromStream(stream);
 			retval.Save(localpath);
 			}
 			}
@@ -142,11 +142,11 @@ public class ImageHandlers
 
 
 			// Get the response.
-			using (HttpWebResponse retr = (HttpWebResponse)request.GetResponse()) {
+			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse()) {
 	
 			// Get the stream from the returned web response and create a new image
-			Stream mystream = retr.GetResponseStream();
-			retval = Image.FromStream(mystream);
+			Stream stream = response.GetResponseStream();
+			retval = Image.FromStream(stream);
 			retval.Save(localpath);
 			}
 			}
